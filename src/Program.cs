@@ -1,0 +1,79 @@
+using System;
+using System.Net;
+using System.IO;
+
+namespace gscrapper
+{
+    class Program
+    {
+        public static void Main(string[] args)
+        {
+            WebClient client = new WebClient();
+
+            Byte[] pageData = client.DownloadData(args[0]);
+            MemoryStream stream = new MemoryStream(pageData);
+            StreamReader reader = new StreamReader(stream);
+
+            string all = reader.ReadToEnd();
+
+            reader.Close();
+
+            string TRIGGER = "\\n,null,null,null,null,\\";
+
+            bool NITagDetector = false;
+
+            string temp = "";
+
+            int dumpcounter = 0;
+
+            int dumps = 0;           
+
+            string NITagDetector2 = all;
+
+            for (int c = 0; c < NITagDetector2.Length; c++)
+            {
+                // Only TRIGGER's first three and last characters are compared, so any 24-character
+                // span of that shape starts a capture.
+                bool StartIterator = (c + (TRIGGER.Length - 1) < NITagDetector2.Length && NITagDetector2[c] == '\\' && NITagDetector2[c + 1] == 'n' && NITagDetector2[c + 2] == ',' && NITagDetector2[(c+(TRIGGER.Length-1))] == '\\');
+
+                if (StartIterator) {
+                    NITagDetector = true;
+                    // With the loop increment, capture starts 26 characters past the match,
+                    // skipping two characters after the closing backslash.
+                    c = c + TRIGGER.Length + 1;
+            }
+
+            if (NITagDetector) {
+                try {
+                    temp = temp + NITagDetector2[c];
+
+                    if (NITagDetector2[c] == ',') {
+
+                        if (temp.Contains("\\"))
+                        {
+
+                        }
+                        else {
+                            // Length includes the ending comma, so single-character values are
+                            // dropped.
+                            if (temp.Length > 2) {
+                            temp = temp.Replace(",","");
+                            Console.WriteLine(temp);
+                            dumps++;
+                            }
+                        }
+
+                        temp = "";
+                        // Only the first comma-ended value after each marker is kept.
+                        NITagDetector = false;
+                    }
+
+                } catch {
+
+                }
+            }
+        }
+    }
+}
+
+}
