@@ -8,6 +8,13 @@ namespace gscrapper
     {
         public static void Main(string[] args)
         {
+            if (args.Length == 0)
+            {
+                Console.Error.WriteLine("Usage: gscrapper <url>");
+                Environment.ExitCode = 1;
+                return;
+            }
+
             WebClient client = new WebClient();
 
             Byte[] pageData = client.DownloadData(args[0]);
@@ -32,9 +39,8 @@ namespace gscrapper
 
             for (int c = 0; c < NITagDetector2.Length; c++)
             {
-                // Only TRIGGER's first three and last characters are compared, so any 24-character
-                // span of that shape starts a capture.
-                bool StartIterator = (c + (TRIGGER.Length - 1) < NITagDetector2.Length && NITagDetector2[c] == '\\' && NITagDetector2[c + 1] == 'n' && NITagDetector2[c + 2] == ',' && NITagDetector2[(c+(TRIGGER.Length-1))] == '\\');
+                // Only a span equal to the whole TRIGGER starts a capture.
+                bool StartIterator = (c + (TRIGGER.Length - 1) < NITagDetector2.Length && NITagDetector2.Substring(c, TRIGGER.Length) == TRIGGER);
 
                 if (StartIterator) {
                     NITagDetector = true;
