@@ -35,12 +35,10 @@ namespace gscrapper
 
             int dumps = 0;           
 
-            string NITagDetector2 = all;
-
-            for (int c = 0; c < NITagDetector2.Length; c++)
+            for (int c = 0; c < all.Length; c++)
             {
                 // Only a span equal to the whole TRIGGER starts a capture.
-                bool StartIterator = (c + (TRIGGER.Length - 1) < NITagDetector2.Length && NITagDetector2.Substring(c, TRIGGER.Length) == TRIGGER);
+                bool StartIterator = (c + (TRIGGER.Length - 1) < all.Length && all.Substring(c, TRIGGER.Length) == TRIGGER);
 
                 if (StartIterator) {
                     NITagDetector = true;
@@ -51,9 +49,9 @@ namespace gscrapper
 
             if (NITagDetector) {
                 try {
-                    temp = temp + NITagDetector2[c];
+                    temp = temp + all[c];
 
-                    if (NITagDetector2[c] == ',') {
+                    if (all[c] == ',') {
 
                         if (temp.Contains("\\"))
                         {
