@@ -31,8 +31,6 @@ namespace gscrapper
 
             string temp = "";
 
-            int dumpcounter = 0;
-
             int dumps = 0;           
 
             for (int c = 0; c < all.Length; c++)
