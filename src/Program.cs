@@ -27,7 +27,7 @@ namespace gscrapper
 
             string TRIGGER = "\\n,null,null,null,null,\\";
 
-            bool NITagDetector = false;
+            bool capturing = false;
 
             string temp = "";
 
@@ -36,16 +36,16 @@ namespace gscrapper
             for (int c = 0; c < all.Length; c++)
             {
                 // Only a span equal to the whole TRIGGER starts a capture.
-                bool StartIterator = (c + (TRIGGER.Length - 1) < all.Length && all.Substring(c, TRIGGER.Length) == TRIGGER);
+                bool atTrigger = (c + (TRIGGER.Length - 1) < all.Length && all.Substring(c, TRIGGER.Length) == TRIGGER);
 
-                if (StartIterator) {
-                    NITagDetector = true;
+                if (atTrigger) {
+                    capturing = true;
                     // With the loop increment, capture starts 26 characters past the match,
                     // skipping two characters after the closing backslash.
                     c = c + TRIGGER.Length + 1;
             }
 
-            if (NITagDetector) {
+            if (capturing) {
                 try {
                     temp = temp + all[c];
 
@@ -67,7 +67,7 @@ namespace gscrapper
 
                         temp = "";
                         // Only the first comma-ended value after each marker is kept.
-                        NITagDetector = false;
+                        capturing = false;
                     }
 
                 } catch {
